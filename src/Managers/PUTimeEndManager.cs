@@ -1,16 +1,13 @@
 #region Using
 
-using BRATAFEN.BL.Common.Interfaces;
 using BRATAFEN.Data.Entities;
-using BRATAFEN.Data.EntityContainer;
-using BRATAFEN.Data.Interface;
 using BRATAFEN.Data.Managers;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 
 #endregion
 
