@@ -4,6 +4,7 @@ using BRATAFEN.Data.Entities;
 using BRATAFEN.Data.Managers;
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
@@ -44,14 +45,26 @@ namespace BRATAFEN.Data.Managers
         /// </summary>
         public void Update(int orderId, double amount, DateTime oldDate, DateTime newDate)
         {
-            var paramAmount = new SqlParameter("amount", amount);
-            var paramId = new SqlParameter("id", orderId);
-            var paramNew = new SqlParameter("newTime", newDate);
-            var paramOld = new SqlParameter("oldTime", oldDate);
+            var paramAmount = CreateParameter("amount", amount);
+            var paramId = CreateParameter("id", orderId);
+            var paramNew = CreateParameter("newTime", newDate);
+            var paramOld = CreateParameter("oldTime", oldDate);
 
             // Runs straight against the database, bypassing the context, so entities already
             // loaded keep their old values.
             Context.Database.ExecuteSqlCommand("update PUTimeEnd set PUTime = @newTime, Amount = @amount where Order_ID = @id and PUTime = @oldTime", paramAmount, paramId, paramNew, paramOld);
+        }
+
+        /// <summary>
+        /// Made through the context's own connection, so the parameter suits whichever provider
+        /// the config names.
+        /// </summary>
+        DbParameter CreateParameter(string name, object value)
+        {
+            var parameter = Context.Database.Connection.CreateCommand().CreateParameter();
+            parameter.ParameterName = name;
+            parameter.Value = value;
+            return parameter;
         }
     }
 }

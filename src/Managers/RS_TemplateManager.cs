@@ -107,9 +107,8 @@ namespace BRATAFEN.Data.Managers
             int maxId = 0;
             try
             {
-                // Max throws on an empty table; the catch then logs and returns false, so the
-                // first template cannot be inserted through this path.
-                maxId = Context.RS_Template.Max(some => some.Id);
+                // An empty table counts as max 0, so the first template gets id 10001.
+                maxId = Context.RS_Template.Max(some => (int?)some.Id) ?? 0;
                 // Guarantees new ids land above the base, e.g. max 120 gives id 10001, max 10005
                 // gives 10006.
                 maxId = Math.Max(maxId, CUSTOM_REPORT_IDS_BASE); // In case of old standards - ids may have not reached the custom ids base yet.
