@@ -18,9 +18,10 @@ namespace BRATAFEN.BL.Common.Extensions
         public static IEnumerable<T> StringsToEnumList<T>(this IEnumerable<string> values, T defaultValue, bool ignoreCase) where T : struct
         {
             var comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            string[] names = Enum.GetNames(typeof(T));
             return values.Select(value =>
             {
-                string name = Enum.GetNames(typeof(T)).FirstOrDefault(n => string.Equals(n, value, comparison));
+                string name = names.FirstOrDefault(n => string.Equals(n, value, comparison));
                 return name == null ? defaultValue : (T)Enum.Parse(typeof(T), name);
             });
         }
