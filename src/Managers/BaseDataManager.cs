@@ -1,5 +1,9 @@
 using System.Collections.Generic;
 using System.Data.Entity;
+using System.Data.Entity.Core;
+using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Infrastructure;
 
 namespace BRATAFEN.Data.Managers
 {
@@ -34,9 +38,23 @@ namespace BRATAFEN.Data.Managers
             Context.SaveChanges();
         }
 
+        /// <summary>
+        /// Saves the entity; a copy whose key this context already tracks puts its values on the
+        /// tracked row.
+        /// </summary>
         public void Update(T entity)
         {
-            Context.Entry(entity).State = EntityState.Modified;
+            ObjectContext objectContext = ((IObjectContextAdapter)Context).ObjectContext;
+            EntitySet entitySet = objectContext.CreateObjectSet<T>().EntitySet;
+            EntityKey key = objectContext.CreateEntityKey(entitySet.EntityContainer.Name + "." + entitySet.Name, entity);
+            if (Context.Entry(entity).State == EntityState.Detached && objectContext.ObjectStateManager.TryGetObjectStateEntry(key, out ObjectStateEntry tracked))
+            {
+                tracked.ApplyCurrentValues(entity);
+            }
+            else
+            {
+                Context.Entry(entity).State = EntityState.Modified;
+            }
             Context.SaveChanges();
         }
 

@@ -63,9 +63,7 @@ namespace Bratafen.Data.Tests
             var manager = new RS_TemplateManager();
             Assert.Throws<TemplateNotFoundException>(() => manager.TryChange(new RS_Template { Id = 10099, Name = "0x-009. Ghost" }));
 
-            var template = manager.GetByTemplateId(10001);
-            template.Description = "Hourly output";
-            manager.TryChange(template);
+            manager.TryChange(new RS_Template { Id = 10001, Name = "0x-001. Output", Description = "Hourly output" });
 
             Assert.Equal("Hourly output", new RS_TemplateManager().GetByTemplateId(10001).Description);
         }
