@@ -41,6 +41,12 @@ namespace BRATAFEN.Data.Entities
         {
             get
             {
+                // A newly set index takes precedence over the one parsed from the stored name.
+                if (codeIndex != null)
+                {
+                    return codeIndex;
+                }
+
                 var code = Code;
                 var formerSeparatorIndex = code.IndexOf(CUSTOM_REPORT_CODE_INDEX_SEPARATOR);
                 if (formerSeparatorIndex < 0)

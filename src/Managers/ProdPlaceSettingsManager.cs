@@ -140,13 +140,13 @@ namespace BRATAFEN.Data.Managers
                         IsOTEnabled = false
                     };
                 }
+
+                // The update and save run inside the lock, so the next caller's re-read sees the row.
+                doUpdate(setting);
+
+                Context.Entry(setting).State = createNew ? EntityState.Added : EntityState.Modified;
+                Context.SaveChanges();
             }
-
-            // The update and save run after the lock is released.
-            doUpdate(setting);
-
-            Context.Entry(setting).State = createNew ? EntityState.Added : EntityState.Modified;
-            Context.SaveChanges();
         }
 
         public void SaveMachineConfigExceptAndon(int prodplaceId, IEnumerable<MachineInfoConfigFields> config, string fontSize)

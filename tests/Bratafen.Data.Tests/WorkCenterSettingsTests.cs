@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using BRATAFEN.Data;
 using BRATAFEN.Data.Entities;
 using BRATAFEN.Data.Managers;
@@ -65,14 +66,23 @@ namespace Bratafen.Data.Tests
             new ProdPlaceSettingsManager().SaveIsAndonEnabled(1, true);
             new ProdPlaceSettingsManager().SaveIsAndonEnabled(2, true);
             new ProdPlaceSettingsManager().SaveIsAndonEnabled(2, false);
+            // Enabling both at once on a place without a row makes one row that holds both.
+            var newPlaces = Enumerable.Range(4, 5).ToList();
+            foreach (var place in newPlaces)
+            {
+                Task.WaitAll(
+                    Task.Run(() => new ProdPlaceSettingsManager().SaveIsOTEnabled(place, true)),
+                    Task.Run(() => new ProdPlaceSettingsManager().SaveIsAndonEnabled(place, true)));
+            }
 
             var reader = new ProdPlaceSettingsManager();
+            Assert.All(newPlaces, place => Assert.True(reader.IsOTEnabledOnProdplace(place) && reader.IsAndonEnabledOnProdplace(place)));
             Assert.True(reader.IsOTEnabledOnProdplace(1));
             Assert.True(reader.IsAndonEnabledOnProdplace(1));
             Assert.False(reader.IsAndonEnabledOnProdplace(2));
             Assert.False(reader.IsOTEnabledOnProdplace(3));
-            Assert.Equal(1, reader.CountOfProdplacesWithEnabledOT());
-            Assert.Equal(1, reader.CountOfProdplacesWithEnabledAndon());
+            Assert.Equal(6, reader.CountOfProdplacesWithEnabledOT());
+            Assert.Equal(6, reader.CountOfProdplacesWithEnabledAndon());
             Assert.Equal(DefaultFields, reader.GetMachineConfig(1));
         }
 
